@@ -6,7 +6,6 @@ namespace WristBall
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
     using WristBall.Resx;
-    using WristBall.Services;
 
     /// <summary>
     /// 축하팝업 페이지입니다.

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
 using Xamarin.Essentials;
-using WristBall.Dialog;
 using Rg.Plugins.Popup.Services;
 using WristBall.ViewModel;
 using Acr.Collections;
@@ -204,7 +203,7 @@ namespace WristBall
         }
 
         // 选择排名
-        private void OnRankSelect(object sender, SelectedItemChangedEventArgs e)
+        private void OnRankSelect(object sender, ItemTappedEventArgs e)
         {
             var info = RankListView.SelectedItem as RankInfoViewModel;
             if (info == null)
@@ -269,7 +268,5 @@ namespace WristBall
                 _viewModel.ResetHistorySpeed();
             }
         }
-
-        static public MainPage Current = null;
     }
 }

@@ -64,7 +64,7 @@ namespace WristBall
 
         protected override void OnAppearing()
         {
-            DLog.D($"on appear {Device.info.ScalingFactor}");
+            DLog.D($"on appear {Device.Info.ScalingFactor}");
             StartScan();
             base.OnAppearing();
         }

@@ -23,6 +23,7 @@ namespace WristBall.Model
 
         public void Initialize()
         {
+            RealmModuleInitializer.Initialize();
         }
 
         // 排行榜

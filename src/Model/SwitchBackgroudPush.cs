@@ -31,7 +31,7 @@ namespace WristBall.Model {
     public static pbr::MessageDescriptor Descriptor {
       // Index 11 is this message's position in the file descriptor's message list; reordering
       // messages in the schema changes it.
-      get { return global::WristBall.WxBleProtocReflection.Descriptor.MessageTypes[11]; }
+      get { return global::WristBall.Model.WxBleProtocReflection.Descriptor.MessageTypes[11]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -386,7 +386,7 @@ namespace WristBall.ViewModel
 
         void RequestCalibrate()
         {
-            PushData(new byte[]{(byte)BleCustomeDataType.CalibrateCmd, 0});
+            PushData(new byte[]{(byte)BleCustomeDataType.CalibrateReq, 0});
         }
 
         void ReceiveCalibrate(List<byte> data)
@@ -399,7 +399,7 @@ namespace WristBall.ViewModel
         {
             var timeout = BleConfig.LiveTimeOut;
             var freq = BleConfig.Freq;
-            PushData(new byte[]{(byte) BleCustomeDataType.SetHeartbeatCmd, timeout, freq});
+            PushData(new byte[]{(byte) BleCustomeDataType.SetHeartbeatReq, timeout, freq});
         }
 
         void ReceiveSetHeartbeat(List<byte> bytes)
@@ -411,7 +411,7 @@ namespace WristBall.ViewModel
         void RequestHeartEnable()
         {
             DLog.D("❤");
-            PushData(new byte[] { (byte)BleCustomeDataType.EnableHeartbeatCmd, 0 });
+            PushData(new byte[] { (byte)BleCustomeDataType.EnableHeartbeatReq, 0 });
         }
 
         void ReceiveHeartEnable(List<byte> data)

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Google.Protobuf;
+using WristBall.Model;
+using Xunit;
+
+namespace WristBall.Tests
+{
+    public class ProtocolTests
+    {
+        private static readonly byte[] Mac = {0x11, 0x22, 0x33, 0x44, 0x55, 0x66};
+
+        [Fact]
+        public void BallPacketMadeWithBleHelperReadsBackWithTheGeneratedClasses()
+        {
+            var request = new AuthRequest {BaseRequest = new BaseRequest(), MacAddress = ByteString.CopyFrom(Mac), DeviceName = "ball"};
+            var packet = request.ToByteArray().MakePacket(WxBleCommand.ReqAuth, new byte[] {0x00, 0x07});
+            var key = Mac.GetSecretKey();
+            var received = packet.Copy().Encrypt(key).Decrypt(key).ToList();
+
+            Assert.Equal((0x11 + 0x22 + 0x33 + 0x44 + 0x55 + 0x66) % 256, key);
+            Assert.True(received.IsWxPacketOk());
+            Assert.Equal(WxBleCommand.ReqAuth, received.GetWxCommand());
+            Assert.Equal(new byte[] {0x00, 0x07}, received.GetSeq());
+            var parsed = AuthRequest.Parser.ParseFrom(received.ProtoBufData());
+            Assert.Equal(Mac, parsed.MacAddress.ToByteArray());
+            Assert.Contains("\"DeviceName\": \"ball\"", parsed.ToString());
+            Assert.Equal("SwitchBackgroudPush", SwitchBackgroudPush.Descriptor.Name);
+        }
+
+        [Fact]
+        public void PacketIsCompleteOnlyOnceItsLengthHasArrived()
+        {
+            var packet = new SendDataResponse {Data = ByteString.CopyFrom(new byte[30])}.ToByteArray()
+                .MakePacket(WxBleCommand.RespSendData, new byte[] {0, 1}).ToList();
+
+            Assert.False(packet.GetRange(0, 20).IsWxPacketOk());
+            Assert.True(packet.IsWxPacketOk());
+            Assert.True(new List<byte> {0xA2, 0, 1, 50}.IsCustomData());
+            Assert.Equal(new[] {20, 20, 2}, Enumerable.Range(0, 42).ToList().Partition(20).Select(p => p.Count));
+        }
+    }
+}
