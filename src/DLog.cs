@@ -1,3 +1,4 @@
+using System.IO;
 using System.Runtime.CompilerServices;
 
 using NLog;
@@ -47,6 +48,7 @@ namespace WristBall
         /// <param name="line"></param>
         public static void D(string message, [CallerFilePath] string path = "", [CallerMemberName] string callerName = "", [CallerLineNumber] int line = 0)
         {
+            Logger.Debug($"{Path.GetFileName(path)} {callerName}({line}): {message}");
         }
 
         /// <summary>
@@ -57,6 +59,7 @@ namespace WristBall
         /// <param name="line"></param>
         public static void L(string message, [CallerFilePath] string path = "", [CallerMemberName] string callerName = "", [CallerLineNumber] int line = 0)
         {
+            Logger.Info($"{Path.GetFileName(path)} {callerName}({line}): {message}");
         }
 
     }
