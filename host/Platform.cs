@@ -24,6 +24,7 @@ namespace WristBall.Host
         private readonly BlockingCollection<Action> _queue = new BlockingCollection<Action>();
         private readonly HashSet<Timer> _timers = new HashSet<Timer>();
         private readonly Thread _mainThread;
+        private readonly HashSet<Page> _shown = new HashSet<Page>();
         private int _busy;
 
         /// <summary>Answers an alert; by default the user types y or n.</summary>
@@ -54,8 +55,11 @@ namespace WristBall.Host
                 var app = App = new App();
                 app.PageAppearing += (s, page) =>
                 {
-                    page.IsPlatformEnabled = true;
+                    // A renderer stands behind each element on a phone.
+                    if (_shown.Add(page)) page.DescendantAdded += (o, e) => Enable(e.Element);
+                    Enable(page);
                     page.Layout(new Rectangle(Point.Zero, Screen));
+                    page.ForceLayout();
                 };
                 var nav = (NavigationPage) app.MainPage;
                 nav.Pushed += (s, e) =>
@@ -73,6 +77,12 @@ namespace WristBall.Host
                 nav.SendAppearing();
                 return app;
             });
+        }
+
+        private static void Enable(Element element)
+        {
+            if (element is VisualElement visual) visual.IsPlatformEnabled = true;
+            foreach (var child in ((IElementController) element).LogicalChildren) Enable(child);
         }
 
         /// <summary>Runs the action on the main thread and waits for it.</summary>
@@ -165,7 +175,11 @@ namespace WristBall.Host
 
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
         {
-            return new SizeRequest(new Size(Math.Min(widthConstraint, Screen.Width), Math.Min(heightConstraint, Screen.Height)));
+            // Text takes about 0.6 of its font size a character; other native views have no size of their own.
+            if (!(view is Label label) || string.IsNullOrEmpty(label.Text)) return new SizeRequest(Size.Zero);
+            var width = label.Text.Length * label.FontSize * 0.6;
+            var lines = Math.Ceiling(width / Math.Min(widthConstraint, Screen.Width));
+            return new SizeRequest(new Size(Math.Min(width, widthConstraint), lines * label.FontSize * 1.3));
         }
 
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
