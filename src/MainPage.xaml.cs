@@ -35,6 +35,7 @@ namespace WristBall
         private MainPage()
         {
             InitializeComponent();
+            RankListView.ItemTemplate = new DataTemplate(CreateRankRowCell);
 
             NavigationPage.SetHasNavigationBar(this, false);
 

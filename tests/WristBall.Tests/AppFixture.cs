@@ -45,8 +45,8 @@ namespace WristBall.Tests
 
         public void Reset()
         {
-            Platform.AnswerAlert = a => throw new InvalidOperationException("unexpected alert: " + a.Message);
-            Platform.AnswerPrompt = a => throw new InvalidOperationException("unexpected prompt: " + a.Message);
+            Alerts.Clear();
+            Answer(false);
             if (Nav.CurrentPage != ScanPage) Platform.Run(() => Nav.PopAsync(false));
             Idle();
             if (Ble.Current.CurrentDevice != null) Ble.Current.Disconnect(Ble.Current.CurrentDevice);
@@ -70,6 +70,24 @@ namespace WristBall.Tests
             _balls.Add(ball);
             if (inRange) Adapter.Current.PutInRange(ball);
             return ball;
+        }
+
+        /// <summary>The messages of the alerts and prompts shown, in order.</summary>
+        public readonly List<string> Alerts = new List<string>();
+
+        /// <summary>Answers the next alerts with yes or no and the next prompts with the text.</summary>
+        public void Answer(bool yes, string text = null)
+        {
+            Platform.AnswerAlert = a =>
+            {
+                Alerts.Add(a.Message);
+                return yes;
+            };
+            Platform.AnswerPrompt = a =>
+            {
+                Alerts.Add($"{a.Message} {a.InitialValue} {a.MaxLength}");
+                return text;
+            };
         }
 
         public void Idle() => Platform.Idle();

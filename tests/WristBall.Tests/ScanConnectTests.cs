@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Runtime.CompilerServices;
 using NLog;
 using NLog.Config;
 using NLog.Targets;
@@ -110,15 +111,13 @@ namespace WristBall.Tests
             _app.Tap(MainPage.Current, v => v is Image image && ((FileImageSource) image.Source).File.StartsWith("ble"));
             var secondRow = _app.Scan.DeviceList.Single(d => d.Device == second);
 
-            _app.Platform.AnswerAlert = a => false;
             _app.TapRow(_app.ScanList, secondRow);
             Assert.Same(first, Ble.Current.CurrentDevice);
 
-            string asked = null;
-            _app.Platform.AnswerAlert = a => (asked = a.Message) != null;
+            _app.Answer(true);
             _app.TapRow(_app.ScanList, secondRow);
             AppFixture.WaitUntil(() => _app.Nav.CurrentPage is MainPage);
-            Assert.Equal(AppResource.AskDisconnect, asked);
+            Assert.Equal(new[] {AppResource.AskDisconnect, AppResource.AskDisconnect}, _app.Alerts);
             Assert.Same(second, Ble.Current.CurrentDevice);
             Assert.False(first.IsConnected);
         }
@@ -131,11 +130,13 @@ namespace WristBall.Tests
             config.AddRuleForAllLevels(memory);
             LogManager.Configuration = config;
 
-            DLog.D("debug line");
+            DLog.D("debug line"); var line = Line();
             DLog.L("info line");
 
-            Assert.Equal("Debug ScanConnectTests.cs DLogWritesThroughNLogWithTheCaller(134): debug line", memory.Logs[0]);
-            Assert.Equal("Info ScanConnectTests.cs DLogWritesThroughNLogWithTheCaller(135): info line", memory.Logs[1]);
+            Assert.Contains($"Debug ScanConnectTests.cs DLogWritesThroughNLogWithTheCaller({line}): debug line", memory.Logs);
+            Assert.Contains($"Info ScanConnectTests.cs DLogWritesThroughNLogWithTheCaller({line + 1}): info line", memory.Logs);
         }
+
+        private static int Line([CallerLineNumber] int line = 0) => line;
     }
 }
