@@ -53,7 +53,7 @@ namespace Plugin.BLE
             peripheral.DropLink();
         }
 
-        public bool InRange(IDevice device)
+        private bool InRange(IDevice device)
         {
             lock (_inRange) return _inRange.Contains(device);
         }
@@ -121,7 +121,9 @@ namespace Plugin.BLE
     /// </summary>
     public class Peripheral : IDevice
     {
-        public static readonly Guid WxService = Uuid("fee7");
+        private static readonly Guid WxService = Uuid("fee7");
+        private readonly GattService _service;
+        private readonly Characteristic _notify;
 
         public Peripheral(string name, byte[] mac, bool manufacturerData = true)
         {
@@ -132,31 +134,24 @@ namespace Plugin.BLE
                 var data = new byte[] {0x01, 0x02}.Concat(mac).ToArray();
                 AdvertisementRecords.Add(new AdvertisementRecord(AdvertisementRecordType.ManufacturerSpecificData, data));
             }
-            WriteCharacteristic = new Characteristic(this, "fec7");
-            NotifyCharacteristic = new Characteristic(this, "fec8");
-            ReadCharacteristic = new Characteristic(this, "fec9");
-            Service = new GattService(WxService, WriteCharacteristic, NotifyCharacteristic, ReadCharacteristic);
+            _notify = new Characteristic(this, "fec8");
+            _service = new GattService(WxService, new Characteristic(this, "fec7"), _notify, new Characteristic(this, "fec9"));
         }
 
         public Guid Id { get; } = Guid.NewGuid();
         public string Name { get; }
         public byte[] Mac { get; }
-        public int Rssi { get; set; } = -60;
+        public int Rssi { get; } = -60;
         public IList<AdvertisementRecord> AdvertisementRecords { get; } = new List<AdvertisementRecord>();
         public List<Guid> AdvertisedServices { get; } = new List<Guid> {WxService};
         public bool IsConnected { get; internal set; }
-
-        public GattService Service { get; }
-        public Characteristic WriteCharacteristic { get; }
-        public Characteristic NotifyCharacteristic { get; }
-        public Characteristic ReadCharacteristic { get; }
 
         /// <summary>Every value written to fec7, in order.</summary>
         public List<byte[]> Written { get; } = new List<byte[]>();
         public event Action<byte[]> OnWritten;
 
         /// <summary>Sends a notification on fec8.</summary>
-        public void Notify(byte[] value) => NotifyCharacteristic.Update(value);
+        public void Notify(byte[] value) => _notify.Update(value);
 
         /// <summary>Drops the link as a ball going silent does.</summary>
         public void DropLink()
@@ -168,7 +163,7 @@ namespace Plugin.BLE
 
         public Task<IService> GetServiceAsync(Guid id)
         {
-            return Task.FromResult<IService>(id == Service.Id ? Service : null);
+            return Task.FromResult<IService>(id == _service.Id ? _service : null);
         }
 
         internal void Write(byte[] data)
@@ -181,7 +176,7 @@ namespace Plugin.BLE
 
         private static Guid Uuid(string id) => new Guid($"0000{id}-0000-1000-8000-00805f9b34fb");
 
-        public class GattService : IService
+        private class GattService : IService
         {
             private readonly IReadOnlyList<ICharacteristic> _characteristics;
 
@@ -196,7 +191,7 @@ namespace Plugin.BLE
             public Task<IReadOnlyList<ICharacteristic>> GetCharacteristicsAsync() => Task.FromResult(_characteristics);
         }
 
-        public class Characteristic : ICharacteristic
+        private class Characteristic : ICharacteristic
         {
             private readonly Peripheral _peripheral;
             private bool _updating;

@@ -10,13 +10,10 @@ namespace Plugin.Hud.Abstractions
     {
         None,
         Clear,
-        Black,
     }
 
     public enum ToastPosition
     {
-        Top,
-        Center,
         Bottom,
     }
 }
@@ -35,9 +32,9 @@ namespace Plugin.Hud
 
         public List<string> Toasts { get; } = new List<string>();
 
-        public void Show(string status = null, float progress = -1, MaskType maskType = MaskType.None)
+        public void Show(string status, float progress, MaskType maskType)
         {
-            Shown = status ?? "";
+            Shown = status;
         }
 
         public void Dismiss()

@@ -24,13 +24,7 @@ namespace Realms
 
     public class RealmConfiguration
     {
-        public RealmConfiguration(string optionalPath = null)
-        {
-            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            DatabasePath = Path.Combine(folder, optionalPath ?? "default.realm");
-        }
-
-        public string DatabasePath { get; }
+        public string DatabasePath { get; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "default.realm");
         public ulong SchemaVersion { get; set; }
     }
 

@@ -9,7 +9,6 @@ namespace Xamarin.Essentials
     public enum PermissionStatus
     {
         Unknown,
-        Denied,
         Granted,
     }
 

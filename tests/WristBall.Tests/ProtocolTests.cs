@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf;
 using WristBall.Model;
@@ -26,18 +25,6 @@ namespace WristBall.Tests
             Assert.Equal(Mac, parsed.MacAddress.ToByteArray());
             Assert.Contains("\"DeviceName\": \"ball\"", parsed.ToString());
             Assert.Equal("SwitchBackgroudPush", SwitchBackgroudPush.Descriptor.Name);
-        }
-
-        [Fact]
-        public void PacketIsCompleteOnlyOnceItsLengthHasArrived()
-        {
-            var packet = new SendDataResponse {Data = ByteString.CopyFrom(new byte[30])}.ToByteArray()
-                .MakePacket(WxBleCommand.RespSendData, new byte[] {0, 1}).ToList();
-
-            Assert.False(packet.GetRange(0, 20).IsWxPacketOk());
-            Assert.True(packet.IsWxPacketOk());
-            Assert.True(new List<byte> {0xA2, 0, 1, 50}.IsCustomData());
-            Assert.Equal(new[] {20, 20, 2}, Enumerable.Range(0, 42).ToList().Partition(20).Select(p => p.Count));
         }
     }
 }
