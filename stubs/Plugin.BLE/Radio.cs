@@ -78,15 +78,16 @@ namespace Plugin.BLE
             return Task.CompletedTask;
         }
 
+        /// <summary>Connects a peripheral in range; the radio reports it from another thread.</summary>
         public Task ConnectToDeviceAsync(IDevice device)
         {
             var peripheral = (Peripheral) device;
-            if (InRange(peripheral) && !peripheral.IsConnected)
+            return Task.Run(() =>
             {
+                if (!InRange(peripheral) || peripheral.IsConnected) return;
                 peripheral.IsConnected = true;
                 DeviceConnected?.Invoke(this, new DeviceEventArgs {Device = peripheral});
-            }
-            return Task.CompletedTask;
+            });
         }
 
         public Task DisconnectDeviceAsync(IDevice device)
