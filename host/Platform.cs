@@ -45,14 +45,12 @@ namespace WristBall.Host
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, args) => args.SetResult(AnswerPrompt(args)));
         }
 
-        public App App { get; private set; }
-
         /// <summary>Creates the app on the main thread, starts it and shows its first page.</summary>
         public App StartApp()
         {
             return Run(() =>
             {
-                var app = App = new App();
+                var app = new App();
                 app.PageAppearing += (s, page) =>
                 {
                     // A renderer stands behind each element on a phone.
@@ -73,7 +71,6 @@ namespace WristBall.Host
                     nav.CurrentPage.SendAppearing();
                 };
                 app.SendStart();
-                nav.Layout(new Rectangle(Point.Zero, Screen));
                 nav.SendAppearing();
                 return app;
             });

@@ -14,7 +14,7 @@ namespace WristBall.Model
         public byte[] Mac { get; set; }
         public string Id { get; set; }
 
-        public bool Connected => Device != null && Device == Ble.Current.CurrentDevice;
+        public bool Connected => Device == Ble.Current.CurrentDevice;
 
         public string StateDesc => Connected ? AppResource.BallConnected : "";
     }

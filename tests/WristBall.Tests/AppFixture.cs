@@ -135,6 +135,22 @@ namespace WristBall.Tests
             }
         }
 
+        /// <summary>Taps the first view on MainPage with a tap gesture around a label with this text.</summary>
+        public void TapLabelled(string text) => Tap(MainPage.Current, v => Descendants(v).OfType<Label>().Any(l => l.Text == text));
+
+        /// <summary>Taps MainPage's Bluetooth icon.</summary>
+        public void TapBleIcon() => Tap(MainPage.Current, v => v is Image image && ((FileImageSource) image.Source).File.StartsWith("ble"));
+
+        /// <summary>A ball in range, connected from the scan page, with an empty leaderboard.</summary>
+        public BallSide ConnectedBall()
+        {
+            var ball = new BallSide(Ball());
+            Connect(ball.Ball);
+            Play.ClearRecord();
+            Idle();
+            return ball;
+        }
+
         /// <summary>Taps the ball's row on the scan page and waits for MainPage.</summary>
         public void Connect(Peripheral ball)
         {

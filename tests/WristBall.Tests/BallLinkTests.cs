@@ -25,12 +25,9 @@ namespace WristBall.Tests
         {
             _app = app;
             _app.Reset();
-            _ball = new BallSide(_app.Ball());
-            _app.Connect(_ball.Ball);
-            _app.Play.ClearRecord();
+            _ball = _app.ConnectedBall();
             _app.Play.OnNewRank.Subscribe(_newRanks.Add);
             _app.Play.OnNewRankAudio.Subscribe(_rankAudio.Add);
-            _app.Idle();
         }
 
         private PlayViewModel Play => _app.Play;

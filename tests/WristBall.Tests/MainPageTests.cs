@@ -22,10 +22,7 @@ namespace WristBall.Tests
         {
             _app = app;
             _app.Reset();
-            _ball = new BallSide(_app.Ball());
-            _app.Connect(_ball.Ball);
-            _app.Play.ClearRecord();
-            _app.Idle();
+            _ball = _app.ConnectedBall();
         }
 
         private void Sessions(params int[] peaks)
@@ -84,12 +81,12 @@ namespace WristBall.Tests
         public void OnceMoreAsksAndClearsTheLeaderboardOnlyOnYes()
         {
             Sessions(3000, 3600);
-            _app.Tap(MainPage.Current, v => AppFixture.Descendants(v).OfType<Label>().Any(l => l.Text == AppResource.OnceMore));
+            _app.TapLabelled(AppResource.OnceMore);
             Assert.Equal(2, _app.Play.RankList.Count);
             Assert.Equal(2, DataManager.Current.RecordList().Count);
 
             _app.Answer(true);
-            _app.Tap(MainPage.Current, v => AppFixture.Descendants(v).OfType<Label>().Any(l => l.Text == AppResource.OnceMore));
+            _app.TapLabelled(AppResource.OnceMore);
             Assert.Empty(_app.Play.RankList);
             Realm.CloseAll();
             Assert.Empty(DataManager.Current.RecordList());
@@ -101,12 +98,12 @@ namespace WristBall.Tests
         {
             Sessions(3600);
             _app.Answer(true);
-            _app.Tap(MainPage.Current, v => AppFixture.Descendants(v).OfType<Label>().Any(l => l.Text == AppResource.HistorySpeed));
+            _app.TapLabelled(AppResource.HistorySpeed);
             Assert.Empty(_app.Alerts);
 
             _app.Play.ClearRecord();
             Assert.Equal(3600, _app.Play.HistorySpeed);
-            _app.Tap(MainPage.Current, v => AppFixture.Descendants(v).OfType<Label>().Any(l => l.Text == AppResource.HistorySpeed));
+            _app.TapLabelled(AppResource.HistorySpeed);
             Assert.Equal(new[] {AppResource.ResetHistoryMessage}, _app.Alerts);
             Assert.Equal(0, _app.Play.HistorySpeed);
         }
@@ -139,7 +136,7 @@ namespace WristBall.Tests
             _ball.Ball.DropLink();
             AppFixture.WaitUntil(() => Ble.Current.CurrentDevice == _ball.Ball);
 
-            _app.Tap(MainPage.Current, v => v is Image image && ((FileImageSource) image.Source).File.StartsWith("ble"));
+            _app.TapBleIcon();
             _ball.Ball.DropLink();
             _app.Idle();
             Assert.Null(Ble.Current.CurrentDevice);

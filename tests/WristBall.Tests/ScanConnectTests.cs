@@ -77,7 +77,7 @@ namespace WristBall.Tests
             Assert.Equal(ball.Id.ToString(), AppUtil.LastDeviceId);
             Assert.Null(CrossHud.Current.Shown);
 
-            _app.Tap(MainPage.Current, v => v is Image image && ((FileImageSource) image.Source).File.StartsWith("ble"));
+            _app.TapBleIcon();
             Assert.IsType<ScanPage>(_app.Nav.CurrentPage);
             Assert.True(Adapter.Current.IsScanning);
             var row = _app.Scan.DeviceList.Single();
@@ -108,7 +108,7 @@ namespace WristBall.Tests
             var first = _app.Ball("First");
             var second = _app.Ball("Second");
             _app.Connect(first);
-            _app.Tap(MainPage.Current, v => v is Image image && ((FileImageSource) image.Source).File.StartsWith("ble"));
+            _app.TapBleIcon();
             var secondRow = _app.Scan.DeviceList.Single(d => d.Device == second);
 
             _app.TapRow(_app.ScanList, secondRow);
