@@ -221,7 +221,7 @@ namespace WristBall.Host
         /// <summary>Keeps Application.Properties in a file, as a phone keeps them between runs.</summary>
         private class PropertyStore : IDeserializer
         {
-            private static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PropertyStore.forms");
+            private static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "PropertyStore.forms");
 
             private readonly DataContractSerializer _serializer = new DataContractSerializer(typeof(Dictionary<string, object>));
 

@@ -24,7 +24,7 @@ namespace Realms
 
     public class RealmConfiguration
     {
-        public string DatabasePath { get; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "default.realm");
+        public string DatabasePath { get; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "default.realm");
         public ulong SchemaVersion { get; set; }
     }
 
