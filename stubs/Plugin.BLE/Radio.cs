@@ -78,16 +78,13 @@ namespace Plugin.BLE
             return Task.CompletedTask;
         }
 
-        /// <summary>Connects a peripheral in range; the radio reports it from another thread.</summary>
+        /// <summary>Connects a peripheral in range at the call; the radio reports it from another thread.</summary>
         public Task ConnectToDeviceAsync(IDevice device)
         {
             var peripheral = (Peripheral) device;
-            return Task.Run(() =>
-            {
-                if (!InRange(peripheral) || peripheral.IsConnected) return;
-                peripheral.IsConnected = true;
-                DeviceConnected?.Invoke(this, new DeviceEventArgs {Device = peripheral});
-            });
+            if (!InRange(peripheral) || peripheral.IsConnected) return Task.CompletedTask;
+            peripheral.IsConnected = true;
+            return Task.Run(() => DeviceConnected?.Invoke(this, new DeviceEventArgs {Device = peripheral}));
         }
 
         public Task DisconnectDeviceAsync(IDevice device)

@@ -139,7 +139,7 @@ namespace WristBall.Tests
             _app.TapBleIcon();
             _ball.Ball.DropLink();
             _app.Idle();
-            Assert.Null(Ble.Current.CurrentDevice);
+            Assert.False(_ball.Ball.IsConnected);
         }
 
         [Fact]
