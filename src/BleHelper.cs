@@ -124,7 +124,7 @@ namespace WristBall
 
         public static bool IsWxPacketOk(this List<byte> buffer)
         {
-            if (buffer == null || buffer.Count < 1 || buffer[0] != 0xFE)
+            if (buffer == null || buffer.Count < 4 || buffer[0] != 0xFE)
             {
                 return false;
             }

@@ -20,16 +20,15 @@ namespace WristBall.Model
 
         public History(List<byte> data)
         {
-            // Packets shorter than 11 bytes leave Count at 0 and RecordList null.
-            if (data.Count < 11) return;
+            // Packets shorter than 12 bytes leave Count at 0 and RecordList null.
+            if (data.Count < 12) return;
 
             Count = data[1];
             RecordList = new List<PlayRecord>();
             
             DLog.D("get history: " + AppUtil.HexString(data));
-            // Takes 10 bytes starting at index 1, so the record starts at byte 1 of the copy,
-            // which is packet byte 2.
-            var bytes = data.GetRange(1, 10);
+            // Takes the 10 record bytes that follow the count, from packet byte 2.
+            var bytes = data.GetRange(2, 10);
             RecordList.Add(new PlayRecord(bytes, 0));
         }
 

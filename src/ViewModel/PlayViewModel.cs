@@ -840,6 +840,7 @@ namespace WristBall.ViewModel
             if (!_disposed)
             {
                 _disposed = true;
+                StopListenBle();
                 _disposeBag.Dispose();
             }
         }

@@ -77,6 +77,16 @@ namespace WristBall.Tests
         }
 
         [Fact]
+        public void ADisposedViewModelStopsAnsweringTheBall()
+        {
+            var disposed = new PlayViewModel();
+            disposed.StartListenBle();
+            disposed.Dispose();
+            _ball.Send(new AuthRequest {BaseRequest = new BaseRequest(), MacAddress = ByteString.CopyFrom(_ball.Ball.Mac)}, WxBleCommand.ReqAuth, 1);
+            Assert.Single(_ball.Received());
+        }
+
+        [Fact]
         public void APacketInPiecesIsReadOnceComplete()
         {
             var packet = new AuthRequest {MacAddress = ByteString.CopyFrom(_ball.Ball.Mac), DeviceName = "a long enough name"}
@@ -85,6 +95,10 @@ namespace WristBall.Tests
             Assert.Empty(_ball.Received());
             _ball.Send(packet.Skip(20).ToArray());
             Assert.Equal(new byte[] {0, 9}, _ball.Received().Single().GetSeq());
+
+            _ball.Send(packet.Take(3).ToArray());
+            _ball.Send(packet.Skip(3).ToArray());
+            Assert.Equal(2, _ball.Received().Count);
         }
 
         [Fact]

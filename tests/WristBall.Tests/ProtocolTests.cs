@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf;
 using WristBall.Model;
@@ -25,6 +26,17 @@ namespace WristBall.Tests
             Assert.Equal(Mac, parsed.MacAddress.ToByteArray());
             Assert.Contains("\"DeviceName\": \"ball\"", parsed.ToString());
             Assert.Equal("SwitchBackgroudPush", SwitchBackgroudPush.Descriptor.Name);
+        }
+
+        [Fact]
+        public void AHistoryPacketReadsItsRecordAfterTheCount()
+        {
+            var history = new History(new List<byte> {0xA3, 1, 20, 1, 2, 3, 4, 5, 0, 30, 0, 50});
+
+            Assert.Equal(1, history.Count);
+            Assert.Equal(20, history.RecordList.Single().Year);
+            Assert.Equal(30, history.RecordList.Single().Duration);
+            Assert.Equal(50, history.MaxSpeed);
         }
     }
 }
