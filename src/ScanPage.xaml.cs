@@ -120,7 +120,7 @@ namespace WristBall
                     Ble.Current.OnDevice.Where(d => d == null).Take(1).Delay(TimeSpan.FromSeconds(1)).Subscribe(d =>
                     {
                         DLog.D($"on device {d}");
-                        Connect(info.Device);
+                        Device.BeginInvokeOnMainThread(() => Connect(info.Device));
                     });
 
                     if (Ble.Current.CurrentDevice != null)

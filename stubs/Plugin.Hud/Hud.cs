@@ -1,8 +1,9 @@
 // Stand-in for the Plugin.Hud package (not served here): it keeps what a phone would show, the
-// progress HUD's text and each toast.
+// progress HUD's text and each toast; like a phone's views, the HUD is shown from the main thread only.
 using System;
 using System.Collections.Generic;
 using Plugin.Hud.Abstractions;
+using Xamarin.Forms;
 
 namespace Plugin.Hud.Abstractions
 {
@@ -34,6 +35,7 @@ namespace Plugin.Hud
 
         public void Show(string status, float progress, MaskType maskType)
         {
+            if (Device.IsInvokeRequired) throw new InvalidOperationException("the HUD is shown from the main thread only");
             Shown = status;
         }
 
