@@ -101,11 +101,11 @@ namespace WristBall
             OnDiscoveries.OnNext(Discoveries);
         }
 
-        public void Connect(IDevice device)
+        public Task Connect(IDevice device)
         {
             DLog.D(string.Format("start connect device {0}", device));
 
-            _adapter.ConnectToDeviceAsync(device);
+            return _adapter.ConnectToDeviceAsync(device);
         }
         public void Disconnect(IDevice device)
         {
