@@ -122,7 +122,7 @@ namespace WristBall
                 });
             if (!_adapter.IsScanning)
             {
-                StartScan(null, 30);
+                StartScan(null, timeout);
             }
         }
     }

@@ -94,7 +94,7 @@ namespace WristBall
 
             byte h = data[2];
             byte l = data[3];
-            return data;
+            return data.Skip(8).Take((h << 8 | l) - 8).ToArray();
         }
 
         public static bool IsNewData(this byte[] data)

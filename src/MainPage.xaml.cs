@@ -90,7 +90,7 @@ namespace WristBall
                         _audioPlayer.Play();
                     }
                 });
-            });
+            }).DisposeWith(_disposeBag);
         }
 
         private void AutoDismissPopup(object sender, EventArgs e)
@@ -128,6 +128,7 @@ namespace WristBall
             // to avoid stacking subscriptions across visits.
             _connectDisposable?.Dispose();
             _lostDisposable?.Dispose();
+            StopAutoReconnect();
         }
 
         // 触发时重试

@@ -25,7 +25,7 @@ namespace WristBall
 
         private float _currentNum = 50f;
 
-        public float MaxNum { get => maxNum; set => maxNum = value; }
+        public float MaxNum { get => maxNum; set { maxNum = value; InvalidateSurface(); } }
         public float MinNum => minNum;
 
         public SpeedGauge() : base()
@@ -108,6 +108,7 @@ namespace WristBall
                         new SKPoint(ox-dx,oy+dy)
                     }, true);
             canvas.DrawPath(pptPath, paint);
+            pptPath.Dispose();
 
             paint.Color = new SKColor(0xFFE8E8E8);
             canvas.DrawCircle(ox, oy, rIn - 3f, paint);
@@ -160,6 +161,7 @@ namespace WristBall
 
                 }
             }
+            paint.Dispose();
         }
         private void drawText(SKCanvas canvas, SKPaint paint, string text, SKPoint offset)
         {

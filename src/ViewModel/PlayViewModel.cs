@@ -749,7 +749,7 @@ namespace WristBall.ViewModel
                 {
                     RankList.ForEach(vm =>
                     {
-                        vm.RefreshImage(realmList.Count);
+                        vm.RefreshImage(realmList.Select(r => r.MaxSpeed).Distinct().Count());
                     });
                 });
                

@@ -64,6 +64,7 @@ namespace WristBall.ViewModel
                 AddDevice(ble.CurrentDevice);
             }
 
+            _scanDisposable?.Dispose();
             // Timeout ends the subscription through the error handler once no discovery batch
             // arrives for 30 seconds, which stops the refresh indicator.
             _scanDisposable = ble.OnDiscoveries.Timeout(TimeSpan.FromSeconds(30)).Subscribe(
