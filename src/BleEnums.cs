@@ -18,9 +18,9 @@ namespace WristBall
         /// Same number (20003) as EmCmdId.EciRespInit; casts between the two enums depend on the
         /// numbers, not the names.
         /// </summary>
-        RespInt,  // 设备初始化信息
+        RespInit,  // 设备初始化信息
 
-        PushRevData = 30001,   // 接收手机发送过来的数据
+        PushRecvData = 30001,  // 接收手机发送过来的数据
         PushSwitchView,        // 切换视图的通知消息
         PushSwitchBackground,  // 切换App后台前台的通知的消息
 
@@ -253,7 +253,7 @@ namespace WristBall.Model
         /// <summary>
         /// 0xA2 has the response bit set and has no 0x22 request entry.
         /// </summary>
-        GetSpeedReq = 0xA2,             // Get Speed Response
+        GetSpeedResp = 0xA2,            // Get Speed Response
 
         GetHistorySpeedReq = 0x23,      // Get Read Data Request
         GetHistorySpeedResp1 = 0xA3,    // Get Read Data Response

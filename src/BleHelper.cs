@@ -29,12 +29,12 @@ namespace WristBall
 
         public static byte GetSecretKey(this byte[] packet)
         {
-            byte uuid = 0;
+            byte key = 0;
             for (byte i = 0; i < 6; ++i)
             {
-                uuid += packet[i];
+                key += packet[i];
             }
-            return uuid;
+            return key;
         }
 
         public static byte GetCurrentSecretKey()

@@ -100,15 +100,15 @@ namespace WristBall
             var pointX = (float)p.X;
             var pointY = (float)p.Y;
 
-            SKPath pptPath = new SKPath();
+            SKPath needlePath = new SKPath();
 
-            pptPath.AddPoly(new SKPoint[]{
+            needlePath.AddPoly(new SKPoint[]{
                         new SKPoint(ox-pointX,oy- pointY),
                         new SKPoint(ox+dx,oy-dy),
                         new SKPoint(ox-dx,oy+dy)
                     }, true);
-            canvas.DrawPath(pptPath, paint);
-            pptPath.Dispose();
+            canvas.DrawPath(needlePath, paint);
+            needlePath.Dispose();
 
             paint.Color = new SKColor(0xFFE8E8E8);
             canvas.DrawCircle(ox, oy, rIn - 3f, paint);
@@ -121,26 +121,26 @@ namespace WristBall
 
             var fontColorWhite = new SKColor(0xFFFFFFFF);
 
-            var fontSize2 = 18f;
+            var fontSize = 18f;
 
             //刻度  
             for (int i = 0; i <= scaleSize; i++)
             {
 
-                bool ss = (i % 2 == 0);
+                bool longTick = (i % 2 == 0);
 
-                paint.Color = ss ? fontColor : fontColorWhite;
-                paint.StrokeWidth = ss ? 6f : 1f;
+                paint.Color = longTick ? fontColor : fontColorWhite;
+                paint.StrokeWidth = longTick ? 6f : 1f;
                 // There are 20 steps of 200/20 = 10 degrees. Even steps get a long, thick tick and
                 // a label. Odd steps get a short, thin one.
                 var degree = i * (rotateAngle / (scaleSize * 1.0f)) + startDegree;
 
                 var sPoint = posOfAngle(degree, l);
-                var ePoint = posOfAngle(degree, l - (ss ? 18f : 10f));
+                var ePoint = posOfAngle(degree, l - (longTick ? 18f : 10f));
                 canvas.DrawLine(ox - (float)sPoint.X, oy - (float)sPoint.Y
                     , ox - (float)ePoint.X, oy - (float)ePoint.Y, paint);
 
-                if (ss)
+                if (longTick)
                 {
 
 
@@ -152,10 +152,10 @@ namespace WristBall
                     var y = oy - (float)p2.Y;
                     // Shift left by half the font size so the label sits roughly centred on its
                     // tick.
-                    x -= fontSize2 / 2f;
+                    x -= fontSize / 2f;
                     y += 3f;
                     paint.Color = new SKColor(0xFFFFFFFF);
-                    paint.TextSize = fontSize2;
+                    paint.TextSize = fontSize;
                     // The label is the tick index (0, 2, ... 20). It does not change with MaxNum.
                     drawText(canvas, paint, $"{i}", new SKPoint(x, y));
 

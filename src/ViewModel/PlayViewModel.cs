@@ -64,7 +64,7 @@ namespace WristBall.ViewModel
                 // and 700 give ranks 1, 1 and 2, and RefreshImage receives 2, the distinct count,
                 // not the list size.
                 var speeds = DynamicData.Kernel.EnumerableEx.AsList(RankList.Select(i => i.Speed).ToImmutableSortedSet().Reverse());
-                DataManager.Current.Write((realm1) =>
+                DataManager.Current.Write((realm) =>
                 {
                     RankList.ForEach((model) =>
                     {
@@ -202,9 +202,9 @@ namespace WristBall.ViewModel
             }
             else if (BleHelper.IsCustomData(buffer))
             {
-                var bytes1 = buffer.Copy();
+                var customData = buffer.Copy();
                 buffer.Clear();
-                ProcessCustomData(bytes1);
+                ProcessCustomData(customData);
             }
         }
 
@@ -249,7 +249,7 @@ namespace WristBall.ViewModel
                     initRes.ChalleangeAnswer = crc;
                     var initResData = initRes.ToByteArray();
                     DLog.D($"init filter: {initReq.RespFieldFilter.ToByteArray().HexString()}, crc: {crc}, hid: {initRes.UserIdHigh}, lid: {initRes.UserIdLow}");
-                    var initPacket = BleHelper.MakePacket(initResData, WxBleCommand.RespInt, BleHelper.GetSeq(packet));
+                    var initPacket = BleHelper.MakePacket(initResData, WxBleCommand.RespInit, BleHelper.GetSeq(packet));
                    
                     WriteData(initPacket);
                     break;
@@ -293,7 +293,7 @@ namespace WristBall.ViewModel
                 case BleCustomeDataType.SetTimeResp:
                     ReceiveSetTime(data);
                     break;
-                case BleCustomeDataType.GetSpeedReq:
+                case BleCustomeDataType.GetSpeedResp:
                     ReceiveRealtimeInfo(data);
                     break;
                 case BleCustomeDataType.GetHistorySpeedResp1:
@@ -339,7 +339,7 @@ namespace WristBall.ViewModel
             push.BasePush = new BasePush();
             push.Data = Google.Protobuf.ByteString.CopyFrom(bytes);
             _lastSeq++;
-            var packet = BleHelper.MakePacket(push.ToByteArray(), WxBleCommand.PushRevData, BleHelper.Bytes(_lastSeq));
+            var packet = BleHelper.MakePacket(push.ToByteArray(), WxBleCommand.PushRecvData, BleHelper.Bytes(_lastSeq));
             
             WriteData(packet);
         }

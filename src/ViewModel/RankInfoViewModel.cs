@@ -54,7 +54,7 @@ namespace WristBall.ViewModel
             set { _record.Duration = value; }
         }
 
-        private int _part
+        private int SpeedPercent
         {
             // Percentage of the bar given to speed, floored at 1 so the speed column never gets
             // zero stars. Example: Speed 7500 gives 50, Speed 0 gives 1.
@@ -75,16 +75,16 @@ namespace WristBall.ViewModel
         
         public GridLength SpeedRateLength
         {
-            get { return new GridLength(_part, GridUnitType.Star);}
+            get { return new GridLength(SpeedPercent, GridUnitType.Star);}
         }
 
         public GridLength RestRateLength
         {
             get
             {
-                 // Together with _part this always sums to 100 stars, so the two columns split the
-                 // row width by percentage.
-                 return new GridLength((100 - _part), GridUnitType.Star);
+                 // Together with SpeedPercent this always sums to 100 stars, so the two columns
+                 // split the row width by percentage.
+                 return new GridLength((100 - SpeedPercent), GridUnitType.Star);
             }
         }
 

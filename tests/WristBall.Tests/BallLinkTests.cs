@@ -47,7 +47,7 @@ namespace WristBall.Tests
             _ball.Send(new SendDataRequest {BaseRequest = new BaseRequest(), Data = ByteString.CopyFromUtf8("hello")}, WxBleCommand.ReqSendData, 3);
 
             var replies = _ball.Received();
-            Assert.Equal(new[] {WxBleCommand.RespAuth, WxBleCommand.RespInt, WxBleCommand.RespSendData, WxBleCommand.PushRevData},
+            Assert.Equal(new[] {WxBleCommand.RespAuth, WxBleCommand.RespInit, WxBleCommand.RespSendData, WxBleCommand.PushRecvData},
                 replies.Select(p => p.GetWxCommand()));
             Assert.Equal(new[] {1, 2, 3}, replies.Take(3).Select(p => p.GetSeq()[0] << 8 | p.GetSeq()[1]));
             Assert.Equal(0, AuthResponse.Parser.ParseFrom(replies[0].ProtoBufData()).BaseResponse.ErrCode);
@@ -71,7 +71,7 @@ namespace WristBall.Tests
             _ball.Send(new byte[] {0xA9});
             AppFixture.WaitUntil(() => _ball.Pushes().Count(p => p[0] == 0x2A) >= 2, 3);
 
-            var seqs = _ball.Received().Where(p => p.GetWxCommand() == WxBleCommand.PushRevData).Select(p => p.GetSeq()[0] << 8 | p.GetSeq()[1]).ToList();
+            var seqs = _ball.Received().Where(p => p.GetWxCommand() == WxBleCommand.PushRecvData).Select(p => p.GetSeq()[0] << 8 | p.GetSeq()[1]).ToList();
             Assert.Equal(seqs.OrderBy(s => s).Distinct(), seqs);
             Assert.True(seqs[0] > 3);
         }

@@ -47,7 +47,7 @@ namespace WristBall.Tests
         /// <summary>The data of each RecvDataPush the app sent.</summary>
         public List<byte[]> Pushes()
         {
-            return Received().Where(p => p.GetWxCommand() == WxBleCommand.PushRevData)
+            return Received().Where(p => p.GetWxCommand() == WxBleCommand.PushRecvData)
                 .Select(p => RecvDataPush.Parser.ParseFrom(p.ProtoBufData()).Data.ToByteArray()).ToList();
         }
 
