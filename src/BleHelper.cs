@@ -108,7 +108,7 @@ namespace WristBall
             {
                 return WxBleCommand.None;
             }
-            return (WxBleCommand)((ushort)((data[4] << 8) | data[5]));
+            return (WxBleCommand)((data[4] << 8) | data[5]);
         }
 
         public static WxBleCommand GetWxCommand(this List<byte> data)
@@ -118,8 +118,7 @@ namespace WristBall
 
         public static BleCustomeDataType GetCustomType(this byte[] data)
         {
-            byte customType = data[0];
-            return (BleCustomeDataType)customType;
+            return (BleCustomeDataType)data[0];
         }
 
         public static bool IsWxPacketOk(this List<byte> buffer)
@@ -129,7 +128,7 @@ namespace WristBall
                 return false;
             }
 
-            int count = (ushort)(buffer[2] << 8 | buffer[3]);
+            int count = buffer[2] << 8 | buffer[3];
             return buffer.Count >= count;
         }
 
@@ -151,13 +150,12 @@ namespace WristBall
         public static byte[] MakePacket(this byte[] protoBuf, WxBleCommand command, byte[] seq)
         {
             byte[] head = protoBuf.CreateHead(command, seq);
-            byte[] packet = head.Concat(protoBuf).ToArray();
-            return packet;
+            return head.Concat(protoBuf).ToArray();
         }
 
         public static byte[] CreateHead(this byte[] protoBuf, WxBleCommand command, byte[] seq)
         {
-            return new byte[] { 0xFE, (byte)0x01 }.Concat(((ushort)(protoBuf.Length + 8)).Bytes()).Concat(((ushort)command).Bytes()).Concat(seq).ToArray();
+            return new byte[] { 0xFE, 0x01 }.Concat(((ushort)(protoBuf.Length + 8)).Bytes()).Concat(((ushort)command).Bytes()).Concat(seq).ToArray();
         }
 
         public static byte[] Bytes(this ushort num)
@@ -172,7 +170,7 @@ namespace WristBall
 
         public static byte[] GetSeq(this List<byte> packet)
         {
-            if (packet.Count() < 8)
+            if (packet.Count < 8)
             {
                 return null;
             }

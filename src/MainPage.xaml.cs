@@ -105,7 +105,6 @@ namespace WristBall
             DeviceDisplay.KeepScreenOn = true;
             // 硬件
             _connectDisposable = Ble.Current.OnDevice.Subscribe(d => {
-                var popStr = d == null ? AppResource.BallDisconnected : AppResource.BallConnected;
                 DLog.D(string.Format("device changed {0}", d));
                 if (d != null)
                 {
@@ -250,7 +249,6 @@ namespace WristBall
                     DataManager.Current.Write((realm) =>
                     {
                         rank.Name = name;
-                        return;
                     });
                 });
             }

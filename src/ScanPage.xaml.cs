@@ -102,7 +102,7 @@ namespace WristBall
                 return;
             }
 
-            var current = Ble.Current.CurrentDevice as object;
+            var current = Ble.Current.CurrentDevice;
             DLog.D($"current {current}, tapped {info.Device}");
 
 

@@ -256,8 +256,6 @@ namespace WristBall.ViewModel
 
                 case WxBleCommand.ReqSendData:
                     var sendReq = SendDataRequest.Parser.ParseFrom(BleHelper.ProtoBufData(packet));
-                    var type = sendReq.Type;
-                   
                     var data = sendReq.Data;
                    
                     var str = data.ToString(System.Text.Encoding.ASCII);
@@ -397,9 +395,7 @@ namespace WristBall.ViewModel
 
         void RequestSetHeartbeat()
         {
-            var timeout = BleConfig.LiveTimeOut;
-            var freq = BleConfig.Freq;
-            PushData(new byte[]{(byte) BleCustomeDataType.SetHeartbeatReq, timeout, freq});
+            PushData(new byte[]{(byte) BleCustomeDataType.SetHeartbeatReq, BleConfig.LiveTimeOut, BleConfig.Freq});
         }
 
         void ReceiveSetHeartbeat(List<byte> bytes)

@@ -129,13 +129,13 @@ namespace WristBall.ViewModel
             get
             {
                 // dark gray
-                if (Selected) return Color.FromUint((uint) 0xFFB5B4B5);
+                if (Selected) return Color.FromUint(0xFFB5B4B5);
 
                 // light gray
-                if (Num % 2 != 0) return Color.FromUint((uint) 0xFFDCDCDD);
+                if (Num % 2 != 0) return Color.FromUint(0xFFDCDCDD);
 
                 // #d2d2d2
-                return Color.FromUint((uint) 0xFFD2D2D2);
+                return Color.FromUint(0xFFD2D2D2);
             }
         }
 
@@ -144,7 +144,7 @@ namespace WristBall.ViewModel
             get
             {
                 // dark gray
-                if (!Selected) return Color.FromUint((uint) 0xFF7E828F);
+                if (!Selected) return Color.FromUint(0xFF7E828F);
 
                 // white
                 return Color.White;
