@@ -134,19 +134,19 @@ namespace WristBall.ViewModel
         async void ReadSpeed()
         {
             DLog.D("start discover services...");
-            (await (await Ble.Current.CurrentDevice.GetServiceAsync(BleHelper.Guid("FEE7")))
+            (await (await Ble.Current.CurrentDevice.GetServiceAsync(BleHelper.Guid(BleConstant.WxServiceId)))
                 .GetCharacteristicsAsync()).ForEach(c =>
                 {
                     var uuid = BleHelper.Guid(c.Uuid);
-                    if (uuid == BleHelper.Guid("fec7"))
+                    if (uuid == BleHelper.Guid(BleConstant.WxWriteCharId))
                     {
                         _writeChar = c;
                     }
-                    else if (uuid == BleHelper.Guid("fec9"))
+                    else if (uuid == BleHelper.Guid(BleConstant.WxReadCharId))
                     {
                         _readChar = c;
                     }
-                    else if (uuid == BleHelper.Guid("fec8"))
+                    else if (uuid == BleHelper.Guid(BleConstant.WxIndicateCharId))
                     {
                         _notifyChar = c;
                     }

@@ -80,7 +80,7 @@ namespace WristBall.ViewModel
                 });
 
             // Subscribing before starting the scan means no early discovery batch is missed.
-            Ble.Current.StartScan(new[] {BleHelper.Guid("FEE7")}, 30);
+            Ble.Current.StartScan(new[] {BleHelper.Guid(BleConstant.WxServiceId)}, 30);
         }
 
         private void AddDevice(IDevice d)
