@@ -6,6 +6,8 @@ using Xunit;
 
 namespace WristBall.Tests
 {
+    // In the app's collection: History logs through DLog, which needs the platform the app starts on.
+    [Collection("App")]
     public class ProtocolTests
     {
         private static readonly byte[] Mac = {0x11, 0x22, 0x33, 0x44, 0x55, 0x66};
