@@ -27,12 +27,12 @@ namespace WristBall
             return id.Guid().ToString();
         }
 
-        public static byte GetSecretKey(this byte[] packet)
+        public static byte GetSecretKey(this byte[] mac)
         {
             byte key = 0;
             for (byte i = 0; i < 6; ++i)
             {
-                key += packet[i];
+                key += mac[i];
             }
             return key;
         }
