@@ -743,9 +743,10 @@ namespace WristBall.ViewModel
                     .ForEach(r => RankList.Insert(0, r));
                 Xamarin.Forms.Device.InvokeOnMainThreadAsync(() =>
                 {
+                    var speedCount = realmList.Select(r => r.MaxSpeed).Distinct().Count();
                     RankList.ForEach(vm =>
                     {
-                        vm.RefreshImage(realmList.Select(r => r.MaxSpeed).Distinct().Count());
+                        vm.RefreshImage(speedCount);
                     });
                 });
                
